@@ -1,0 +1,5 @@
+using Volo.Abp.Modularity;
+
+namespace QuaviNia.XTime.AIStudy;
+
+public class AIStudyApplicationContractsModule : AbpModule;

@@ -1,0 +1,6 @@
+namespace QuaviNia.XTime.AIStudy.Enum;
+
+public enum UserTestType
+{
+    ActualTest
+}

@@ -1,0 +1,3 @@
+namespace QuaviNia.XTime.AIStudy.Localization;
+
+public class AIStudyResource;
