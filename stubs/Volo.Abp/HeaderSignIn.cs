@@ -1,6 +1,4 @@
-// Stand-in for the sign-in service (token server and permission grants), which is not rebuilt: it
-// trusts two request headers, X-User-Id: <guid> and X-Permissions: <name>,<name>,... An
-// [Authorize("Name")] policy is met when the user holds permission Name.
+// Stand-in for sign-in and permission grants: it trusts the headers X-User-Id and X-Permissions.
 using System.Security.Claims;
 using System.Text.Encodings.Web;
 using Microsoft.AspNetCore.Authentication;
@@ -16,28 +14,19 @@ public static class HeaderSignIn
     public const string SchemeName = "Headers";
     private const string PermissionClaimType = "Permission";
 
-    public static IServiceCollection AddHeaderSignIn(this IServiceCollection services)
-    {
-        services.AddAuthentication(SchemeName).AddScheme<AuthenticationSchemeOptions, HeaderAuthenticationHandler>(SchemeName, null);
-        services.AddAuthorization();
-        return services.AddSingleton<IAuthorizationPolicyProvider, PermissionPolicyProvider>();
-    }
+    public static void AddHeaderSignIn(this IServiceCollection services) => services.AddSingleton<IAuthorizationPolicyProvider, PermissionPolicyProvider>()
+        .AddAuthentication(SchemeName).AddScheme<AuthenticationSchemeOptions, HeaderAuthenticationHandler>(SchemeName, null);
 
     private class HeaderAuthenticationHandler(IOptionsMonitor<AuthenticationSchemeOptions> options, ILoggerFactory logger, UrlEncoder encoder)
         : AuthenticationHandler<AuthenticationSchemeOptions>(options, logger, encoder)
     {
         protected override Task<AuthenticateResult> HandleAuthenticateAsync()
         {
-            if (!Guid.TryParse(Request.Headers["X-User-Id"], out var userId))
-            {
-                return Task.FromResult(AuthenticateResult.NoResult());
-            }
-
-            var claims = Request.Headers["X-Permissions"].ToString().Split(',', StringSplitOptions.TrimEntries | StringSplitOptions.RemoveEmptyEntries)
-                .Select(permission => new Claim(PermissionClaimType, permission))
-                .Append(new Claim(ClaimTypes.NameIdentifier, userId.ToString()));
-            var principal = new ClaimsPrincipal(new ClaimsIdentity(claims, SchemeName));
-            return Task.FromResult(AuthenticateResult.Success(new AuthenticationTicket(principal, SchemeName)));
+            var claims = $"{Request.Headers["X-Permissions"]}".Split(',', StringSplitOptions.TrimEntries).Select(p => new Claim(PermissionClaimType, p))
+                .Append(new Claim(ClaimTypes.NameIdentifier, $"{Request.Headers["X-User-Id"]}"));
+            return Task.FromResult(Guid.TryParse(Request.Headers["X-User-Id"], out _)
+                ? AuthenticateResult.Success(new AuthenticationTicket(new ClaimsPrincipal(new ClaimsIdentity(claims, SchemeName)), SchemeName))
+                : AuthenticateResult.NoResult());
         }
     }
 

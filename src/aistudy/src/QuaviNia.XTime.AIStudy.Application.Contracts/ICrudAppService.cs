@@ -1,10 +1,12 @@
-using Volo.Abp.Application.Dtos;
-using Volo.Abp.Application.Services;
-
 namespace QuaviNia.XTime.AIStudy;
 
+public interface IPageAppService<TPageResponseDto, TPageRequestDto> : IApplicationService
+{
+    Task<PagedResultDto<TPageResponseDto>> GetPageAsync(TPageRequestDto input);
+}
+
 public interface ICrudAppService<TDto, TCreateDto, TCreateResponseDto, TUpdateDto, TUpdateResponseDto, TPageResponseDto, TPageRequestDto>
-    : IApplicationService
+    : IPageAppService<TPageResponseDto, TPageRequestDto>
 {
     Task<TDto> SelectAsync(Guid id);
 
@@ -13,6 +15,4 @@ public interface ICrudAppService<TDto, TCreateDto, TCreateResponseDto, TUpdateDt
     Task<TUpdateResponseDto> UpdateAsync(Guid id, TUpdateDto input);
 
     Task DeleteAsync(Guid id);
-
-    Task<PagedResultDto<TPageResponseDto>> GetPageAsync(TPageRequestDto input);
 }

@@ -9,8 +9,6 @@ using (var scope = app.Services.CreateScope())
     scope.ServiceProvider.GetRequiredService<AIStudyDbContext>().Database.EnsureCreated();
 }
 
-app.UseAuthentication();
-app.UseAuthorization();
 app.MapControllers();
 app.Run();
 

@@ -1,6 +1,4 @@
 using QuaviNia.XTime.AIStudy.Test.Admin.Dtos;
-using Volo.Abp.Application.Dtos;
-using Volo.Abp.Application.Services;
 
 namespace QuaviNia.XTime.AIStudy.Test;
 
@@ -19,38 +17,22 @@ public interface ITestShowsAdminAppService : ICrudAppService<TestShowsDto, TestS
 public interface IUserTestsAdminAppService : ICrudAppService<UserTestsDto, UserTestsCreateDto, UserTestsCreateResponseDto,
     UserTestsUpdateDto, UserTestsUpdateResponseDto, UserTestsPageResponseDto, UserTestsPageRequestDto>;
 
-public interface ICategoryLevelsAdminAppService : IApplicationService
+public interface ICategoryLevelsAdminAppService : IPageAppService<CategoryLevelsPageResponseDto, CategoryLevelsPageRequestDto>
 {
     Task InsertAsync(CategoryLevelsCreateDto input);
-
-    Task<PagedResultDto<CategoryLevelsPageResponseDto>> GetPageAsync(CategoryLevelsPageRequestDto input);
 }
 
-public interface IEvaluateTestsAdminAppService : IApplicationService
+public interface IEvaluateTestsAdminAppService : IPageAppService<EvaluateTestsPageResponseDto, EvaluateTestsPageRequestDto>
 {
     Task InsertAsync(EvaluateTestsCreateDto input);
 
     Task DeleteAsync(EvaluateTestsDeleteDto input);
-
-    Task<PagedResultDto<EvaluateTestsPageResponseDto>> GetPageAsync(EvaluateTestsPageRequestDto input);
 }
 
-public interface ITestResultAdminAppService : IApplicationService
-{
-    Task<PagedResultDto<TestResultPageResponseDto>> GetPageAsync(TestResultPageRequestDto input);
-}
+public interface ITestResultAdminAppService : IPageAppService<TestResultPageResponseDto, TestResultPageRequestDto>;
 
-public interface IUserTestStatisticsAdminAppService : IApplicationService
-{
-    Task<PagedResultDto<UserTestStatisticsPageResponseDto>> GetPageAsync(UserTestStatisticsPageRequestDto input);
-}
+public interface IUserTestStatisticsAdminAppService : IPageAppService<UserTestStatisticsPageResponseDto, UserTestStatisticsPageRequestDto>;
 
-public interface IUserTestCategoryStatisticsAdminAppService : IApplicationService
-{
-    Task<PagedResultDto<UserTestCategoryStatisticsPageResponseDto>> GetPageAsync(UserTestCategoryStatisticsPageRequestDto input);
-}
+public interface IUserTestCategoryStatisticsAdminAppService : IPageAppService<UserTestCategoryStatisticsPageResponseDto, UserTestCategoryStatisticsPageRequestDto>;
 
-public interface IUserTestCategoryWeekStatisticsAdminAppService : IApplicationService
-{
-    Task<PagedResultDto<UserTestCategoryWeekStatisticsPageResponseDto>> GetPageAsync(UserTestCategoryWeekStatisticsPageRequestDto input);
-}
+public interface IUserTestCategoryWeekStatisticsAdminAppService : IPageAppService<UserTestCategoryWeekStatisticsPageResponseDto, UserTestCategoryWeekStatisticsPageRequestDto>;

@@ -1,10 +1,8 @@
 using QuaviNia.XTime.AIStudy.Test.Store.Dtos;
-using Volo.Abp.Application.Dtos;
-using Volo.Abp.Application.Services;
 
 namespace QuaviNia.XTime.AIStudy.Test;
 
-public interface ITestsStoreAppService : IApplicationService
+public interface ITestsStoreAppService : IPageAppService<TestsPageResponseDto, TestsPageRequestDto>
 {
     Task<TestsDto> SelectAsync(Guid id, Guid channelId);
 
@@ -13,8 +11,6 @@ public interface ITestsStoreAppService : IApplicationService
     Task<TestsUpdateResponseDto> UpdateAsync(Guid id, TestsUpdateDto input);
 
     Task DeleteAsync(Guid id, Guid channelId);
-
-    Task<PagedResultDto<TestsPageResponseDto>> GetPageAsync(TestsPageRequestDto input);
 }
 
 public interface IUserTestsStoreAppService : IApplicationService
@@ -22,12 +18,6 @@ public interface IUserTestsStoreAppService : IApplicationService
     Task InsertAsync(UserTestsCreateDto input);
 }
 
-public interface ITestResultStoreAppService : IApplicationService
-{
-    Task<PagedResultDto<TestResultPageResponseDto>> GetPageAsync(TestResultPageRequestDto input);
-}
+public interface ITestResultStoreAppService : IPageAppService<TestResultPageResponseDto, TestResultPageRequestDto>;
 
-public interface IUserTestStatisticsStoreAppService : IApplicationService
-{
-    Task<PagedResultDto<UserTestStatisticsPageResponseDto>> GetPageAsync(UserTestStatisticsPageRequestDto input);
-}
+public interface IUserTestStatisticsStoreAppService : IPageAppService<UserTestStatisticsPageResponseDto, UserTestStatisticsPageRequestDto>;

@@ -1,6 +1,5 @@
 using QuaviNia.XTime.AIStudy.VipCard.Admin.Dtos;
 using QuaviNia.XTime.AIStudy.VipCard.App.Dtos;
-using Volo.Abp.Application.Services;
 
 namespace QuaviNia.XTime.AIStudy.VipCard;
 

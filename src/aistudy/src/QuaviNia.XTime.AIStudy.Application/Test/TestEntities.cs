@@ -1,65 +1,22 @@
-using QuaviNia.XTime.AIStudy.Enum;
-using Volo.Abp.Domain.Entities;
+using QuaviNia.XTime.AIStudy.Test.Admin.Dtos;
 
 namespace QuaviNia.XTime.AIStudy.Test;
 
-public class Tests : Entity<Guid>
-{
-    public string Name { get; set; } = "";
-    public Guid CategoryId { get; set; }
-    public Guid? ChannelId { get; set; }
-}
+public class Tests : TestsDto;
 
-public class Questions : Entity<Guid>
-{
-    public string Content { get; set; } = "";
-    public string Answer { get; set; } = "";
-    public int Score { get; set; }
-}
+public class Questions : QuestionsDto;
 
-public class TestItems : Entity<Guid>
-{
-    public Guid TestId { get; set; }
-    public Guid QuestionId { get; set; }
-    public int Sort { get; set; }
-}
+public class TestItems : TestItemsDto;
 
-public class TestShows : Entity<Guid>
-{
-    public Guid TestId { get; set; }
-    public string Title { get; set; } = "";
-    public int Sort { get; set; }
-}
+public class TestShows : TestShowsDto;
 
-public class CategoryLevels : Entity<Guid>
-{
-    public Guid CategoryId { get; set; }
-    public string Name { get; set; } = "";
-    public int Level { get; set; }
-}
+public class CategoryLevels : CategoryLevelsPageResponseDto;
 
-public class EvaluateTests : Entity<Guid>
-{
-    public Guid CategoryLevelId { get; set; }
-    public Guid TestId { get; set; }
-}
+public class EvaluateTests : EvaluateTestsPageResponseDto;
 
-public class UserTests : Entity<Guid>
-{
-    public Guid UserId { get; set; }
-    public Guid TestId { get; set; }
-    public UserTestType Type { get; set; }
-    public DateTime CreationTime { get; set; } = DateTime.Now;
-}
+public class UserTests : UserTestsDto;
 
-public class TestResult : Entity<Guid>
+public class TestResult : TestResultPageResponseDto
 {
-    public Guid UserTestId { get; set; }
-    public Guid UserId { get; set; }
-    public Guid TestId { get; set; }
-    public Guid CategoryId { get; set; }
-    public int Score { get; set; }
-    public int CorrectCount { get; set; }
-    public int QuestionCount { get; set; }
-    public DateTime CreationTime { get; set; } = DateTime.Now;
+    public DateTime WeekStart => CreationTime.Date.AddDays(-(((int)CreationTime.DayOfWeek + 6) % 7));
 }

@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-
 namespace QuaviNia.XTime.AIStudy.Test.Admin.Dtos;
 
 public class CategoryLevelsCreateDto
@@ -17,4 +15,22 @@ public class CategoryLevelsPageResponseDto : CategoryLevelsCreateDto
 public class CategoryLevelsPageRequestDto : PagedResultRequestDto
 {
     public Guid? CategoryId { get; set; }
+}
+
+public class EvaluateTestsCreateDto
+{
+    public Guid CategoryLevelId { get; set; }
+    public Guid TestId { get; set; }
+}
+
+public class EvaluateTestsDeleteDto : EvaluateTestsCreateDto;
+
+public class EvaluateTestsPageResponseDto : EvaluateTestsCreateDto
+{
+    public Guid Id { get; set; }
+}
+
+public class EvaluateTestsPageRequestDto : PagedResultRequestDto
+{
+    public Guid? CategoryLevelId { get; set; }
 }

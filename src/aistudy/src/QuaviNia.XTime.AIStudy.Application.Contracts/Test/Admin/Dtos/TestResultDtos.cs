@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-
 namespace QuaviNia.XTime.AIStudy.Test.Admin.Dtos;
 
 public class TestResultPageResponseDto
@@ -12,7 +10,7 @@ public class TestResultPageResponseDto
     public int Score { get; set; }
     public int CorrectCount { get; set; }
     public int QuestionCount { get; set; }
-    public DateTime CreationTime { get; set; }
+    public DateTime CreationTime { get; set; } = DateTime.Now;
 }
 
 public class TestResultPageRequestDto : PagedResultRequestDto
@@ -20,3 +18,26 @@ public class TestResultPageRequestDto : PagedResultRequestDto
     public Guid? UserId { get; set; }
     public Guid? TestId { get; set; }
 }
+
+public record UserTestStatisticsPageResponseDto
+{
+    public Guid UserId { get; set; }
+    public int TestCount { get; set; }
+    public int TotalScore { get; set; }
+}
+
+public class UserTestStatisticsPageRequestDto : PagedResultRequestDto;
+
+public record UserTestCategoryStatisticsPageResponseDto : UserTestStatisticsPageResponseDto
+{
+    public Guid CategoryId { get; set; }
+}
+
+public class UserTestCategoryStatisticsPageRequestDto : PagedResultRequestDto;
+
+public record UserTestCategoryWeekStatisticsPageResponseDto : UserTestCategoryStatisticsPageResponseDto
+{
+    public DateTime WeekStart { get; set; }
+}
+
+public class UserTestCategoryWeekStatisticsPageRequestDto : PagedResultRequestDto;

@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-
 namespace QuaviNia.XTime.AIStudy.Test.Admin.Dtos;
 
 public class TestShowsCreateDto

@@ -1,12 +1,9 @@
-using Volo.Abp.Application.Dtos;
-
 namespace QuaviNia.XTime.AIStudy.Test.Admin.Dtos;
 
 public class TestsCreateDto
 {
     public string Name { get; set; } = "";
     public Guid CategoryId { get; set; }
-    public Guid? ChannelId { get; set; }
 }
 
 public class TestsUpdateDto : TestsCreateDto;
@@ -14,6 +11,7 @@ public class TestsUpdateDto : TestsCreateDto;
 public class TestsDto : TestsCreateDto
 {
     public Guid Id { get; set; }
+    public Guid? ChannelId { get; set; }
 }
 
 public class TestsCreateResponseDto : TestsDto;

@@ -1,5 +1,4 @@
 using QuaviNia.XTime.AIStudy.Enum;
-using Volo.Abp.Application.Dtos;
 
 namespace QuaviNia.XTime.AIStudy.Test.Admin.Dtos;
 
@@ -15,7 +14,7 @@ public class UserTestsUpdateDto : UserTestsCreateDto;
 public class UserTestsDto : UserTestsCreateDto
 {
     public Guid Id { get; set; }
-    public DateTime CreationTime { get; set; }
+    public DateTime CreationTime { get; set; } = DateTime.Now;
 }
 
 public class UserTestsCreateResponseDto : UserTestsDto;

@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-
 namespace QuaviNia.XTime.AIStudy.Test.App.Dtos;
 
 public class UserTestsPageResponseDto : Admin.Dtos.UserTestsPageResponseDto;

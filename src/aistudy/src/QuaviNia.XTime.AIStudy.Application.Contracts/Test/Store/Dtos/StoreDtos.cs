@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-
 namespace QuaviNia.XTime.AIStudy.Test.Store.Dtos;
 
 public class ChannelPageRequestDto : PagedResultRequestDto
@@ -18,6 +16,26 @@ public class TestResultPageResponseDto : Admin.Dtos.TestResultPageResponseDto;
 
 public class TestResultPageRequestDto : ChannelPageRequestDto;
 
-public class UserTestStatisticsPageResponseDto : Admin.Dtos.UserTestStatisticsPageResponseDto;
+public record UserTestStatisticsPageResponseDto : Admin.Dtos.UserTestStatisticsPageResponseDto;
 
 public class UserTestStatisticsPageRequestDto : ChannelPageRequestDto;
+
+public class TestsCreateDto : Admin.Dtos.TestsCreateDto
+{
+    public Guid ChannelId { get; set; }
+}
+
+public class TestsUpdateDto : TestsCreateDto;
+
+public class TestsDto : TestsCreateDto
+{
+    public Guid Id { get; set; }
+}
+
+public class TestsCreateResponseDto : TestsDto;
+
+public class TestsUpdateResponseDto : TestsDto;
+
+public class TestsPageResponseDto : TestsDto;
+
+public class TestsPageRequestDto : ChannelPageRequestDto;
