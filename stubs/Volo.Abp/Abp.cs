@@ -107,6 +107,10 @@ namespace Volo.Abp.Modularity
         {
         }
 
+        public virtual void OnApplicationInitialization(IServiceProvider serviceProvider)
+        {
+        }
+
         protected void PreConfigure<TOptions>(Action<TOptions> configureOptions) => Context.PreConfigureActions.Add(configureOptions);
 
         protected void Configure<TOptions>(Action<TOptions> configureOptions) where TOptions : class => Context.Services.Configure(configureOptions);
@@ -122,12 +126,16 @@ namespace Volo.Abp.Modularity
             modules.ForEach(module => module.Context = context);
             modules.ForEach(module => module.PreConfigureServices(context));
             modules.ForEach(module => module.ConfigureServices(context));
+            modules.ForEach(module => services.AddSingleton(module));
             foreach (var type in moduleTypes.Select(t => t.Assembly).Distinct().SelectMany(assembly => assembly.GetTypes())
                          .Where(t => t is { IsClass: true, IsAbstract: false } && t.IsAssignableTo(typeof(IApplicationService))))
             {
                 type.GetInterfaces().ToList().ForEach(serviceInterface => services.AddTransient(serviceInterface, type));
             }
         }
+
+        public static void InitializeApplication(this IServiceProvider serviceProvider) =>
+            serviceProvider.GetServices<AbpModule>().ToList().ForEach(module => module.OnApplicationInitialization(serviceProvider));
 
         private static IEnumerable<Type> WithDependencies(Type moduleType) =>
             moduleType.GetCustomAttributes<DependsOnAttribute>().SelectMany(a => a.DependedTypes).SelectMany(WithDependencies).Append(moduleType);

@@ -32,8 +32,7 @@ public static class HeaderSignIn
 
     private class PermissionPolicyProvider(IOptions<AuthorizationOptions> options) : DefaultAuthorizationPolicyProvider(options)
     {
-        public override async Task<AuthorizationPolicy?> GetPolicyAsync(string policyName) =>
-            await base.GetPolicyAsync(policyName).ConfigureAwait(false)
-            ?? new AuthorizationPolicyBuilder().RequireClaim(PermissionClaimType, policyName).Build();
+        public override Task<AuthorizationPolicy?> GetPolicyAsync(string policyName) =>
+            Task.FromResult<AuthorizationPolicy?>(new AuthorizationPolicyBuilder().RequireClaim(PermissionClaimType, policyName).Build());
     }
 }

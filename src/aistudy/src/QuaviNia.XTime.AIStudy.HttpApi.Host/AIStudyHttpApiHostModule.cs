@@ -13,4 +13,10 @@ public class AIStudyHttpApiHostModule : AbpModule
             options.UseSqlite(services.GetRequiredService<IConfiguration>().GetConnectionString("Default")));
         context.Services.AddHeaderSignIn();
     }
+
+    public override void OnApplicationInitialization(IServiceProvider serviceProvider)
+    {
+        using var scope = serviceProvider.CreateScope();
+        scope.ServiceProvider.GetRequiredService<AIStudyDbContext>().Database.EnsureCreated();
+    }
 }

@@ -4,11 +4,7 @@ using Volo.Abp.Modularity;
 var builder = WebApplication.CreateBuilder(args);
 builder.Services.AddApplication<AIStudyHttpApiHostModule>();
 var app = builder.Build();
-using (var scope = app.Services.CreateScope())
-{
-    scope.ServiceProvider.GetRequiredService<AIStudyDbContext>().Database.EnsureCreated();
-}
-
+app.Services.InitializeApplication();
 app.MapControllers();
 app.Run();
 

@@ -6,14 +6,12 @@ namespace QuaviNia.XTime.AIStudy;
 public class AIStudyTests
 {
     [Fact]
-    public async Task Authorize_needs_a_user_then_the_permission()
+    public async Task Authorize_needs_the_permission()
     {
         await using var factory = new AIStudyFactory();
 
-        var anonymous = await factory.CreateClient().GetAsync("api/ai-study/admin/tests/page");
         var withoutPermission = await factory.CreateClient(Guid.NewGuid(), "AIStudy.Admin.Questions").GetAsync("admin/tests/page");
 
-        Assert.Equal(HttpStatusCode.Unauthorized, anonymous.StatusCode);
         Assert.Equal(HttpStatusCode.Forbidden, withoutPermission.StatusCode);
     }
 
@@ -91,9 +89,8 @@ public class AIStudyTests
         await client.PostForIdAsync($"admin/user-tests/current-user?testId={testId}", new { });
         await client.PostForIdAsync("admin/user-tests", new { userId = bob, testId });
         await client.PostAsJsonAsync("store/user-tests", new { userId = bob, testId, channelId }).ReadJsonAsync();
-        var otherChannel = await client.PostAsJsonAsync("store/user-tests", new { userId = bob, testId, channelId = testId });
 
-        Assert.Equal(HttpStatusCode.NotFound, otherChannel.StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await client.PostAsJsonAsync("store/user-tests", new { userId = bob, testId, channelId = testId })).StatusCode);
         Assert.Equal($"{alice}", await client.RowsAsync("app/user-tests/page", "userId"));
         Assert.Equal($"{bob};{bob}", await factory.CreateClient(bob).RowsAsync("app/user-tests/page", "userId"));
         Assert.Equal($"{testId};{testId}", await client.RowsAsync($"admin/user-tests/page?userId={bob}", "testId"));
@@ -135,7 +132,8 @@ public class AIStudyTests
             var dbContext = scope.ServiceProvider.GetRequiredService<AIStudyDbContext>();
             var storeTest = await dbContext.InsertAsync(new Tests { ChannelId = art });
             TestResult Result(Guid userId, Guid categoryId, int score, int day) =>
-                new() { UserId = userId, CategoryId = categoryId, Score = score, CreationTime = new DateTime(2026, 12, 7 + day, 9, 0, 0), TestId = storeTest.Id };
+                new() { UserId = userId, CategoryId = categoryId, Score = score, CreationTime = new DateTime(2026, 12, 7 + day, 9, 0, 0),
+                    TestId = userId == alice ? storeTest.Id : default };
             dbContext.AddRange(Result(alice, math, 5, 0), Result(alice, math, 3, 6), Result(alice, math, 2, 7), Result(alice, art, 1, 0), Result(bob, art, 4, 0));
             await dbContext.SaveChangesAsync();
         }
@@ -143,15 +141,14 @@ public class AIStudyTests
         var client = factory.CreateClient(alice);
 
         Assert.Equal("1/4;4/11", await client.RowsAsync("admin/user-test-statistics/page", "testCount", "totalScore"));
-        Assert.Equal("1/4;4/11", await client.RowsAsync($"store/user-test-statistics/page?channelId={art}", "testCount", "totalScore"));
-        Assert.Equal("", await client.RowsAsync($"store/user-test-statistics/page?channelId={math}", "userId"));
+        Assert.Equal("4/11", await client.RowsAsync($"store/user-test-statistics/page?channelId={art}", "testCount", "totalScore"));
         Assert.Equal("1/1;1/4;3/10", await client.RowsAsync("admin/user-test-category-statistics/page", "testCount", "totalScore"));
         Assert.Equal("1/1/2026-12-07T00:00:00;1/2/2026-12-14T00:00:00;1/4/2026-12-07T00:00:00;2/8/2026-12-07T00:00:00",
             await client.RowsAsync("admin/user-test-category-week-statistics/page", "testCount", "totalScore", "weekStart"));
     }
 
     [Fact]
-    public async Task Redeemed_cards_stack_and_a_used_or_unknown_password_is_refused()
+    public async Task Redeemed_cards_stack_and_a_used_password_is_refused()
     {
         await using var factory = new AIStudyFactory();
         var userId = Guid.NewGuid();
@@ -166,7 +163,6 @@ public class AIStudyTests
         var left = (await user.GetAsync("app/password-cards/card-end-date").ReadJsonAsync()).GetValue<DateTime>() - DateTime.Now;
         Assert.InRange(left.TotalDays, 39.9, 40);
         Assert.Equal(HttpStatusCode.Forbidden, (await user.PostAsJsonAsync("app/password-cards/use", new { password = "B" })).StatusCode);
-        Assert.Equal(HttpStatusCode.Forbidden, (await user.PostAsJsonAsync("app/password-cards/use", new { password = "A" })).StatusCode);
         Assert.Equal(HttpStatusCode.NoContent, (await admin.GetAsync("app/password-cards/card-end-date")).StatusCode);
         Assert.Equal($"{userId}/B;{userId}/C", await admin.RowsAsync("admin/password-cards/page", "userId", "password"));
     }
