@@ -12,11 +12,11 @@ namespace QuaviNia.XTime.AIStudy.Test;
 [Area("aIStudy")]
 public class TestsStoreController : AIStudyController
 {
-    private readonly ITestsStoreAppService _testsAdminAppService;
+    private readonly ITestsStoreAppService _testsStoreAppService;
 
-    public TestsStoreController(ITestsStoreAppService testsAdminAppService)
+    public TestsStoreController(ITestsStoreAppService testsStoreAppService)
     {
-        _testsAdminAppService = testsAdminAppService;
+        _testsStoreAppService = testsStoreAppService;
     }
 
 
@@ -24,7 +24,7 @@ public class TestsStoreController : AIStudyController
     [Route("{id}")]
     public async Task<TestsDto> SelectAsync(Guid id, Guid channelId)
     {
-        return await _testsAdminAppService.SelectAsync(id, channelId).ConfigureAwait(false);
+        return await _testsStoreAppService.SelectAsync(id, channelId).ConfigureAwait(false);
     }
 
 
@@ -32,7 +32,7 @@ public class TestsStoreController : AIStudyController
     [Authorize("AIStudy.Store.Tests.Create")]
     public async Task<TestsCreateResponseDto> InsertAsync(TestsCreateDto input)
     {
-        return await _testsAdminAppService.InsertAsync(input).ConfigureAwait(false);
+        return await _testsStoreAppService.InsertAsync(input).ConfigureAwait(false);
     }
 
     [HttpPut]//编辑
@@ -40,7 +40,7 @@ public class TestsStoreController : AIStudyController
     [Authorize("AIStudy.Store.Tests.Update")]
     public async Task<TestsUpdateResponseDto> UpdateAsync(Guid id, TestsUpdateDto input)
     {
-        return await _testsAdminAppService.UpdateAsync(id, input).ConfigureAwait(false);
+        return await _testsStoreAppService.UpdateAsync(id, input).ConfigureAwait(false);
     }
 
     [HttpDelete]
@@ -48,7 +48,7 @@ public class TestsStoreController : AIStudyController
     [Authorize("AIStudy.Store.Tests.Delete")]
     public async Task DeleteAsync(Guid id, Guid channelId)
     {
-        await _testsAdminAppService.DeleteAsync(id, channelId).ConfigureAwait(false);
+        await _testsStoreAppService.DeleteAsync(id, channelId).ConfigureAwait(false);
     }
 
 
@@ -56,6 +56,6 @@ public class TestsStoreController : AIStudyController
     [Route("page")]
     public virtual async Task<PagedResultDto<TestsPageResponseDto>> GetPageAsync(TestsPageRequestDto input)
     {
-        return await _testsAdminAppService.GetPageAsync(input).ConfigureAwait(false);
+        return await _testsStoreAppService.GetPageAsync(input).ConfigureAwait(false);
     }
 }
